@@ -183,8 +183,7 @@ public class VesselColliderS3 : MonoBehaviour {
 
     }
     /// <summary>
-    /// After the rice, chicken is hidden and chicken1 takes its slot; chicken1's button is not
-    /// re-enabled here.
+    /// After the rice, chicken is hidden and chicken1 takes its slot.
     /// </summary>
     IEnumerator RiceReverse()
     {
@@ -199,6 +198,7 @@ public class VesselColliderS3 : MonoBehaviour {
         cm.rice.SetActive(true);
         cm.chicken.SetActive(false);
         cm.chicken1.SetActive(true);
+        cm.chicken1.GetComponent<Button>().enabled = true;
         cm.chicken1.GetComponent<Animator>().Play("chickenbtn");
 
 

@@ -109,7 +109,7 @@ public class LevelTests
         Host.Run(1);
         (string drop, GameObject unlocked)[] steps =
         {
-            ("chicken", cm.rice), ("rice", null), ("chicken1", cm.rice1), ("rice1", cm.color), ("color", null),
+            ("chicken", cm.rice), ("rice", cm.chicken1), ("chicken1", cm.rice1), ("rice1", cm.color), ("color", null),
         };
         foreach (var step in steps)
             if (step.unlocked != null)
