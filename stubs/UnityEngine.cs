@@ -31,7 +31,7 @@ namespace UnityEngine
         public string tag = "Untagged";
         public readonly Transform transform;
         public bool activeSelf { get; private set; } = true;
-        readonly List<Component> components = new List<Component>();
+        internal readonly List<Component> components = new List<Component>();
 
         public GameObject(string name)
         {
@@ -39,8 +39,6 @@ namespace UnityEngine
             transform = AddComponent<Transform>();
             Host.objects.Add(this);
         }
-
-        internal IEnumerable<Component> Components => components;
 
         public void SetActive(bool value)
         {
@@ -163,7 +161,7 @@ namespace UnityEngine
         {
             for (var end = time + seconds - 1e-9; time < end && !HasQuit; frame++)
             {
-                var behaviours = objects.Where(o => o.activeSelf).SelectMany(o => o.Components)
+                var behaviours = objects.Where(o => o.activeSelf).SelectMany(o => o.components)
                     .OfType<MonoBehaviour>().Where(b => b.enabled).ToList();
                 foreach (var behaviour in behaviours.Where(b => !b.started))
                 {
