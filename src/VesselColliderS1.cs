@@ -148,10 +148,8 @@ public class VesselColliderS1 : MonoBehaviour {
             cm.chicken.SetActive(false);
             chickenAnimation[0].SetActive(true);
             StartCoroutine(Chickenparts());
-            // This branch disables the tomato button and clears tomatocheck rather than the
-            // chicken's own.
-            cm.tomato.GetComponent<Button>().enabled = false;
-            cm.tomatocheck = false;
+            cm.chicken.GetComponent<Button>().enabled = false;
+            cm.chickencheck = false;
             StartCoroutine(ChickenReverse());
 
         }

@@ -81,9 +81,8 @@ public class VesselColliderS3 : MonoBehaviour {
             chickenAnimation1[0].SetActive(true);
             StartCoroutine(Chicken1parts());
             StartCoroutine(ChickenReverse1());
-            // The chicken1 and rice1 branches disable the buttons and clear the flags of chicken
-            // and rice, not of chicken1 and rice1.
-            cm.chicken.GetComponent<Button>().enabled = false;
+            // Both chicken pieces share chickencheck, which ChickenReverse1 clears too.
+            cm.chicken1.GetComponent<Button>().enabled = false;
             cm.chickencheck = false;
 
         }
@@ -95,8 +94,8 @@ public class VesselColliderS3 : MonoBehaviour {
             RiceAnimation1[0].SetActive(true);
             StartCoroutine(Riceparts1());
             StartCoroutine(RiceReverse1());
-            cm.rice.GetComponent<Button>().enabled = false;
-            cm.ricecheck = false;
+            cm.rice1.GetComponent<Button>().enabled = false;
+            cm.ricecheck1 = false;
 
         }
         else if (other.tag == "color")
@@ -212,7 +211,6 @@ public class VesselColliderS3 : MonoBehaviour {
         RiceAnimation1[1].SetActive(false);
         ric.SetActive(true);
 
-        // This clears ricecheck1, while the rice1 branch clears ricecheck.
         cm.ricecheck1 = false;
 
         emptyRice.SetActive(true);

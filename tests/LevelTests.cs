@@ -66,6 +66,7 @@ public class LevelTests
                 Assert.True(ButtonOf(step.unlocked).interactable, step.drop);
         }
         Assert.Equal(s.oilposition.transform.position, cm.oil.transform.position);
+        Assert.False(ButtonOf(cm.chicken).enabled);
         Assert.True(s.hand.activeSelf);
 
         Program.Play(s, "spoon");
@@ -122,6 +123,8 @@ public class LevelTests
                 Assert.True(ButtonOf(step.unlocked).enabled, step.drop);
         }
         Assert.True(cm.vesselCap.activeSelf && s.smook.activeSelf);
+        Assert.False(ButtonOf(cm.chicken1).enabled);
+        Assert.False(ButtonOf(cm.rice1).enabled);
         Host.Run(1.5);
         Assert.False(s.smook.activeSelf);
         Assert.True(s.nextbtn.activeSelf);
