@@ -17,12 +17,12 @@ public class VesselColliderS2 : MonoBehaviour {
     public GameObject waterposition;
 
     Animator oilanim;
-    Animator onionanim;
+    Animator wateranim;
     // Use this for initialization
     void Start()
     {
-        // The water Animator is kept in onionanim; WaterReverse disables it after the pour.
-        onionanim = cm.water.GetComponent<Animator>();
+        // WaterReverse disables the water Animator after the pour.
+        wateranim = cm.water.GetComponent<Animator>();
     }
 
     // Update is called once per frame
@@ -108,7 +108,7 @@ public class VesselColliderS2 : MonoBehaviour {
 
         cm.water.transform.position = waterposition.transform.position;
         cm.water.GetComponent<Button>().enabled = false;
-        onionanim.enabled = false;
+        wateranim.enabled = false;
         WaterAnimation[0].SetActive(false);
         cm.water.SetActive(true);
         cm.chicken.GetComponent<Button>().enabled = true;
